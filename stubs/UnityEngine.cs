@@ -81,13 +81,12 @@ public class GameObject
 
     public bool CompareTag(string tag) => this.tag == tag;
 
-    public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
+    public static void Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
         var copy = (GameObject)original.MemberwiseClone();
         copy.transform = new Transform { position = position, rotation = rotation };
         scene.Add(copy);
         copy.Send("Start");
-        return copy;
     }
 
     public static void Destroy(GameObject obj) => scene.Remove(obj);

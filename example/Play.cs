@@ -7,8 +7,8 @@ var track = new MoveTrack { tag = "Track" };
 track.Serialize("track", track);
 var cars = new GameObject[]
 {
-    new scripts { tag = "Car", radius = 0.3f },
-    new scripts { tag = "Car", radius = 0.3f, speed = 2 }
+    new MoveCar { tag = "Car", radius = 0.3f },
+    new MoveCar { tag = "Car", radius = 0.3f, speed = 2 }
 };
 var player = new playerMovement { tag = "Player", radius = 0.3f };
 var spawner = new spawnCars();

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class scripts : MonoBehaviour
+public class MoveCar : MonoBehaviour
 {
     public float speed = 1.5f;
 

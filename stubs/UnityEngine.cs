@@ -48,7 +48,7 @@ public record struct Vector3(float x, float y, float z)
     public static Vector3 down => new(0, -1, 0);
     public static Vector3 forward => new(0, 0, 1);
     public Vector3 normalized => this == default ? this : N.Vector3.Normalize(this);
-    public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
+    public static Vector3 operator *(Vector3 v, float f) => (N.Vector3)v * f;
     public static implicit operator N.Vector3(Vector3 v) => new(v.x, v.y, v.z);
     public static implicit operator Vector3(N.Vector3 v) => new(v.X, v.Y, v.Z);
 }
